@@ -106,7 +106,7 @@ namespace Obsalin
                 if (StringHelper.Right(FilterUrls.Text, 1) == "|") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
                 i = 3;
                 Session.Cfg.Username = Username.Text;
-                Session.Cfg.Password = Password.Text.EncryptRSA("YOUR_ENCRYPTION_KEY");
+                Session.Cfg.Password = Password.Text.EncryptRSA("<RSAKeyValue><Modulus>ggpGRr5madCwyLG7SHOPNYWrMB17AZOpx76SSLgV8pxOMhzlcY1xh8NqhLZLFOzEi+fyQtqLIYV/ahD/9SdkKBrp0ikaG0cFK8CPM13dHgXiJKU7Ck2UhQRlhTpB5C0cWfrgq8MH7x/J9FPkSZ2rmxF4iqOPoVivB0ti/Hnibpj+3MAbu0AqVavzk9BEYwRK/G+FHOj/bcOoCLZ9jqLjqQb82sqYb8E0DkOpbIWoZM/CAyfA20p8F7mJGMRbtIU/rtFyxL1tpnt/xhSYZrKwrOIAKSAQ1o93g5vJJGZq5dgHo2T+TfeegljK9aHzWQ3QWf2cdY+K9sDS1jhzmjjXHQ==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
@@ -115,7 +115,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -135,7 +135,7 @@ namespace Obsalin
             FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
             PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
 
-            if (!string.IsNullOrEmpty(cfg.Password)) Password.Text = cfg.Password.DecryptRSA("YOUR_DECRYPTION_KEY");
+            if (!string.IsNullOrEmpty(cfg.Password)) Password.Text = cfg.Password.DecryptRSA("<RSAKeyValue><Modulus>ggpGRr5madCwyLG7SHOPNYWrMB17AZOpx76SSLgV8pxOMhzlcY1xh8NqhLZLFOzEi+fyQtqLIYV/ahD/9SdkKBrp0ikaG0cFK8CPM13dHgXiJKU7Ck2UhQRlhTpB5C0cWfrgq8MH7x/J9FPkSZ2rmxF4iqOPoVivB0ti/Hnibpj+3MAbu0AqVavzk9BEYwRK/G+FHOj/bcOoCLZ9jqLjqQb82sqYb8E0DkOpbIWoZM/CAyfA20p8F7mJGMRbtIU/rtFyxL1tpnt/xhSYZrKwrOIAKSAQ1o93g5vJJGZq5dgHo2T+TfeegljK9aHzWQ3QWf2cdY+K9sDS1jhzmjjXHQ==</Modulus><Exponent>AQAB</Exponent><P>wjoebhFe3IDunt5jpTu0oQB09z0R410+npsadeoWUs3F7Za5OeMV7oeGHkNCVDCS0S82dgKwf+tbLTMmPyaBdk8ioXBPJcNUfvWNyMDs2EsgQcLHSVVHPo50CE563hOxEbNFmK0Tm7SaLK4PMM59azJOwBjk5qTxCJl5S4ySiYE=</P><Q>q2YWImeb2bjkYjc+YT/JZ0iZj5mfSRkym/TAGHMki6JoWzhe0vPmq8x2jyOj4Q58+Gi1+YMujOVEeCAO3XyQ+jVxvPRlihAa47oD+7yXx4zAn3lqdUgjtTSrZIZ/yEmk55OmvUGvmnkP0VzOT7Oez3uIx+U5eGMnr6fHEB++A50=</Q><DP>Kv2GQsKhhpkbOBrtX2NpxcE+IoNn9DVtaNnX74WSz10wlDgqY3+6GQPyUbx9b/kYZijXGyPZQVcs5UJPEudI/JDjj2w2eJtVloxvh6H8SpvGVgfw6HBxxoztbfFBDOq65LoTi4mzr2E4Ru93+UubQyDtgWOBNvQHTen6iRhiTwE=</DP><DQ>LeH+OueRiQ891C0FvfLdb5C3ywFM6rycF7PFWMY6Gkc3uHO2rrIsJgFuG5Nm43CFc9pUHJ9Jbt5RHfc3A4O9K73y3KpwJC17hUrelh0+ZGUBi69tGEhfhrq6xwZaXruYMYYNNMzIvYl6+ojlkeB7uv9O9nQelmO01AkN+PsGWuE=</DQ><InverseQ>XzqHy6ETmNa2cLb5TnDW+joiz05O1sSKvzwyGiL3yykac5eTa9CDjP0WyBBO5VVtcw7J0F/EayuYLcOTprYbQQdksrwJH2Blsi5TbeGRZ6o5o6WGwzp4nXwcz6e4vcKyOYgVc/KVxn/u5mSL+YSyMns/ls9tY3KR+EyFsxjP610=</InverseQ><D>aA+IxTvAAJU7op53XDb9NrtMjihJMq3Tg0ABF6gYCBkEih2Njhy96QJ7zs+BrbD6Z2qo9s6j36NQnrQT3z4ya9V9nuu9NG7UuHpTHavTMh9LJEAEyu3iF7+47a/84ncm5OpZt5lOVBCAL8CiQjamCGUmrOrOGTM6fP/aqmdux0kKtASG3/VsQIyPIGIor4lE/v5y/AXYEIopiDmXY1X2N9NR4Lpz80AANIxxSJ6cKm1Aga7qGwzp81/IYWOL+I6DMS3HjEHyhVyAOm9e3I48cfd/o+Hick/CDtp1lCiNER/iFiWHtwfdJUbsPEIQE+km+KdQYXRyz3w+KU+O9paYAQ==</D></RSAKeyValue>");
             IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
             IntervalListMin.Text = cfg.IntervalListMin.ToString();
             IntervalListMax.Text = cfg.IntervalListMax.ToString();

@@ -1,0 +1,12 @@
+namespace Obsalin
+{
+    public class Lead { }
+
+    public class LeadTarget { }
+
+    public class Log { }
+
+    public class CarsuqUserImages { }
+
+    public class CarsuqShowroomAddress { }
+}
