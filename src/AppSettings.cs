@@ -198,9 +198,9 @@ namespace Obsalin
     public class CarsuqUser
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CarsuqUser cb;
+        private CarsuqUserData cb;
 
-        public CarsuqUser data
+        public CarsuqUserData data
         {
             get
             {

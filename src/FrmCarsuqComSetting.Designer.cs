@@ -65,6 +65,7 @@ namespace Obsalin
             this.StartPosition = FormStartPosition.CenterParent;
 
             this.Load += FrmCarsuqComSetting_Load;
+            this.FormClosed += FrmCarsuqComSetting_FormClosed;
             this.PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             this.FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             this.IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -11,6 +11,7 @@ namespace Obsalin
     {
         private AppSession Session;
         private bool SdhInit = false;
+        private AppSettings CfgBackup;
         private System.ComponentModel.IContainer components = null;
         private UITabControl Tab1;
         private TabPage TabOptions;
@@ -72,10 +73,16 @@ namespace Obsalin
 
         private void FrmCarsuqComSetting_Load(object sender, EventArgs e)
         {
+            CfgBackup = Session.Cfg.Adapt<AppSettings>();
             SetCfg(Session.Cfg);
             SdhInit = true;
             SetFilterPhoneInitial();
         }       
+
+        private void FrmCarsuqComSetting_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) CfgBackup.Adapt(Session.Cfg);
+        }
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
@@ -97,12 +104,12 @@ namespace Obsalin
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 i = 2;
-                if (IntervalListMin.Text == "0") IntervalListMin.Text = "500";
-                if (IntervalListMax.Text == "0") IntervalListMax.Text = "10000";
-                if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "500";
-                if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "1000";
-                if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "500";
-                if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "1000";
+                if (IntervalListMin.Text == "0") IntervalListMin.Text = "1";
+                if (IntervalListMax.Text == "0") IntervalListMax.Text = "5";
+                if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "1";
+                if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "5";
+                if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "1";
+                if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "5";
                 if (StringHelper.Right(FilterUrls.Text, 1) == "|") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
                 i = 3;
                 Session.Cfg.Username = Username.Text;
@@ -120,6 +127,9 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"{i}. {ex.Message}", $"SubmitForm");
+                CfgBackup.Adapt(Session.Cfg);
+                DialogResult = DialogResult.None;
+                ShowErrorDialog(ex.Message);
             }
         }
 

@@ -18,6 +18,9 @@ namespace Sunny.UI
             bar.Controls.AddRange(new Control[] { btnCancel, btnOK });
             Controls.Add(bar);
         }
+
+        // Shows an error message over the form until the user closes it.
+        public void ShowErrorDialog(string msg) => MessageBox.Show(this, msg, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
     public class UITabControl : TabControl { }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Obsalin;
 using Sunny.UI;
@@ -89,7 +90,7 @@ public class SettingsDialogTests
         Assert.False(string.IsNullOrEmpty(cfg.Password));
         Assert.NotEqual("s3cret", cfg.Password);
         Assert.True(cfg.IsSaveOnlyHasPhone);
-        Assert.Equal(new[] { 500, 10000, 500, 1000, 500, 1000 },
+        Assert.Equal(new[] { 1, 5, 1, 5, 1, 5 },
             new[] { cfg.IntervalListMin, cfg.IntervalListMax, cfg.IntervalNextPageMin, cfg.IntervalNextPageMax, cfg.IntervalDetailMin, cfg.IntervalDetailMax });
         Assert.Equal("a.example|b.example", cfg.FilterUrls);
         Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
@@ -104,19 +105,30 @@ public class SettingsDialogTests
     }
 
     [Fact]
-    public void Ok_WithANonNumberInterval_LogsTheStepAndSavesNoInterval()
+    public void Ok_WithANonNumberInterval_ShowsTheErrorStaysOpenAndSavesNothing()
     {
         var output = new StringWriter();
         var console = Console.Out;
         Console.SetOut(output);
+        string shown = null;
+        // Closes the error message, which is modal, once it is up.
+        var timer = new Timer { Interval = 100, Enabled = true };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form open in Application.OpenForms)
+                if (open.Modal) { shown = open.Text; timer.Dispose(); open.Close(); return; }
+        };
         try
         {
             using (var form = Open())
             {
                 Type(form, "Username", "ali");
+                Get<CheckBox>(form, "IsSaveOnlyHasPhone").Checked = true;
                 Type(form, "IntervalListMin", "abc");
                 Type(form, "IntervalDetailMax", "9");
                 Press(form, "btnOK");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(form.Text, shown);
             }
         }
         finally
@@ -124,8 +136,8 @@ public class SettingsDialogTests
             Console.SetOut(console);
         }
         Assert.StartsWith("[SubmitForm] 3. ", output.ToString());
-        Assert.Equal("ali", session.Cfg.Username);
-        Assert.Equal(1, session.Cfg.IntervalListMin);
+        Assert.Equal("", session.Cfg.Username);
+        Assert.False(session.Cfg.IsSaveOnlyHasPhone);
         Assert.Equal(5, session.Cfg.IntervalDetailMax);
     }
 
@@ -155,6 +167,14 @@ public class SettingsDialogTests
             Get<CheckBox>(form, "IsSaveOnlyHasPhone").Checked = true;
             Assert.True(session.Cfg.IsSaveOnlyHasPhone);
         }
+    }
+
+    [Fact]
+    public void UserResponse_KeepsTheUserData()
+    {
+        var json = new JavaScriptSerializer();
+        var user = json.Deserialize<CarsuqUser>("{\"data\":{\"name\":\"Ali\",\"has_phone\":true}}");
+        Assert.Contains("\"name\":\"Ali\"", json.Serialize(user));
     }
 
     [Fact]
