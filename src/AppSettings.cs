@@ -4,36 +4,36 @@ namespace Obsalin
     public class AppSettings
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bo;
+        private string _phoneFormat;
 		
 
         public string PhoneFormat
         {
             get
             {
-                return bo;
+                return _phoneFormat;
             }
             set
             {
-                bo = value;
+                _phoneFormat = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bp;
+        private string _filterPhoneInitial;
 
         public string FilterPhoneInitial
         {
             get
             {
-                return bp;
+                return _filterPhoneInitial;
             }
             set
             {
-                bp = value;
+                _filterPhoneInitial = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bq;
+        private string _username;
 
         
 		
@@ -41,137 +41,137 @@ namespace Obsalin
         {
             get
             {
-                return bq;
+                return _username;
             }
             set
             {
-                bq = value;
+                _username = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string br;
+        private string _password;
 
         public string Password
         {
             get
             {
-                return br;
+                return _password;
             }
             set
             {
-                br = value;
+                _password = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool bs;
+        private bool _isSaveOnlyHasPhone;
 
         public bool IsSaveOnlyHasPhone
         {
             get
             {
-                return bs;
+                return _isSaveOnlyHasPhone;
             }
             set
             {
-                bs = value;
+                _isSaveOnlyHasPhone = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bt;
+        private int _intervalListMin;
 
         public int IntervalListMin
         {
             get
             {
-                return bt;
+                return _intervalListMin;
             }
             set
             {
-                bt = value;
+                _intervalListMin = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bu;
+        private int _intervalListMax;
 
         public int IntervalListMax
         {
             get
             {
-                return bu;
+                return _intervalListMax;
             }
             set
             {
-                bu = value;
+                _intervalListMax = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bv;
+        private int _intervalNextPageMin;
 
         public int IntervalNextPageMin
         {
             get
             {
-                return bv;
+                return _intervalNextPageMin;
             }
             set
             {
-                bv = value;
+                _intervalNextPageMin = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bw;
+        private int _intervalNextPageMax;
 
         public int IntervalNextPageMax
         {
             get
             {
-                return bw;
+                return _intervalNextPageMax;
             }
             set
             {
-                bw = value;
+                _intervalNextPageMax = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bx;
+        private int _intervalDetailMin;
 
         public int IntervalDetailMin
         {
             get
             {
-                return bx;
+                return _intervalDetailMin;
             }
             set
             {
-                bx = value;
+                _intervalDetailMin = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bz;
+        private int _intervalDetailMax;
 
         public int IntervalDetailMax
         {
             get
             {
-                return bz;
+                return _intervalDetailMax;
             }
             set
             {
-                bz = value;
+                _intervalDetailMax = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ca;
+        private string _filterUrls;
 
         public string FilterUrls
         {
             get
             {
-                return ca;
+                return _filterUrls;
             }
             set
             {
-                ca = value;
+                _filterUrls = value;
             }
         }
 
@@ -198,17 +198,17 @@ namespace Obsalin
     public class CarsuqUser
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CarsuqUserData cb;
+        private CarsuqUserData _data;
 
         public CarsuqUserData data
         {
             get
             {
-                return cb;
+                return _data;
             }
             set
             {
-                cb = value;
+                _data = value;
             }
         }
     }
@@ -219,213 +219,213 @@ namespace Obsalin
     public class CarsuqUserData
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cc;
+        private string _about;
 
         public string about
         {
             get
             {
-                return cc;
+                return _about;
             }
             set
             {
-                cc = value;
+                _about = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cd;
+        private bool _anonymous;
 
         public bool anonymous
         {
             get
             {
-                return cd;
+                return _anonymous;
             }
             set
             {
-                cd = value;
+                _anonymous = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ce;
+        private bool _has_phone;
 
         public bool has_phone
         {
             get
             {
-                return ce;
+                return _has_phone;
             }
             set
             {
-                ce = value;
+                _has_phone = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int cf;
+        private int _id;
 
         public int id
         {
             get
             {
-                return cf;
+                return _id;
             }
             set
             {
-                cf = value;
+                _id = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CarsuqUserImages[] cg;
+        private CarsuqUserImages[] _images;
 
         public CarsuqUserImages[] images
         {
             get
             {
-                return cg;
+                return _images;
             }
             set
             {
-                cg = value;
+                _images = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ch;
+        private bool _is_banned;
 
         public bool is_banned
         {
             get
             {
-                return ch;
+                return _is_banned;
             }
             set
             {
-                ch = value;
+                _is_banned = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ci;
+        private bool _is_business;
 
         public bool is_business
         {
             get
             {
-                return ci;
+                return _is_business;
             }
             set
             {
-                ci = value;
+                _is_business = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cj;
+        private bool _is_phone_visible;
 
         public bool is_phone_visible
         {
             get
             {
-                return cj;
+                return _is_phone_visible;
             }
             set
             {
-                cj = value;
+                _is_phone_visible = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ck;
+        private string _lang;
 
         public string lang
         {
             get
             {
-                return ck;
+                return _lang;
             }
             set
             {
-                ck = value;
+                _lang = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private object cl;
+        private object _locations;
 
         public object locations
         {
             get
             {
-                return cl;
+                return _locations;
             }
             set
             {
-                cl = value;
+                _locations = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cm;
+        private string _name;
 
         public string name
         {
             get
             {
-                return cm;
+                return _name;
             }
             set
             {
-                cm = value;
+                _name = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cn;
+        private bool _name_provided;
 
         public bool name_provided
         {
             get
             {
-                return cn;
+                return _name_provided;
             }
             set
             {
-                cn = value;
+                _name_provided = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string co;
+        private string _phone;
 
         public string phone
         {
             get
             {
-                return co;
+                return _phone;
             }
             set
             {
-                co = value;
+                _phone = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CarsuqShowroomAddress cp;
+        private CarsuqShowroomAddress _showroom_address;
 
         public CarsuqShowroomAddress showroom_address
         {
             get
             {
-                return cp;
+                return _showroom_address;
             }
             set
             {
-                cp = value;
+                _showroom_address = value;
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cq;
+        private string _verification_status;
 
         public string verification_status
         {
             get
             {
-                return cq;
+                return _verification_status;
             }
             set
             {
-                cq = value;
+                _verification_status = value;
             }
         }
     }
