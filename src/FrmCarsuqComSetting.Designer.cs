@@ -26,25 +26,25 @@ namespace Obsalin
             this.LblInterval = new UILabel { Name = "LblInterval", Location = new Point(10, 165), AutoSize = true };
             this.LblIntervalList = new UILabel { Name = "LblIntervalList", Location = new Point(20, 195), AutoSize = true };
             this.IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(150, 192), Width = 60 };
-            this.uiLabel11 = new UILabel { Name = "uiLabel11", Location = new Point(215, 195), AutoSize = true, Text = "-" };
+            this.LblDash1 = new UILabel { Name = "LblDash1", Location = new Point(215, 195), AutoSize = true, Text = "-" };
             this.IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(235, 192), Width = 60 };
             this.LblSecond1 = new UILabel { Name = "LblSecond1", Location = new Point(300, 195), AutoSize = true };
             this.LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Location = new Point(20, 225), AutoSize = true };
             this.IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(150, 222), Width = 60 };
-            this.uiLabel7 = new UILabel { Name = "uiLabel7", Location = new Point(215, 225), AutoSize = true, Text = "-" };
+            this.LblDash2 = new UILabel { Name = "LblDash2", Location = new Point(215, 225), AutoSize = true, Text = "-" };
             this.IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(235, 222), Width = 60 };
             this.LblSecond2 = new UILabel { Name = "LblSecond2", Location = new Point(300, 225), AutoSize = true };
             this.LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Location = new Point(20, 255), AutoSize = true };
             this.IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(150, 252), Width = 60 };
-            this.uiLabel1 = new UILabel { Name = "uiLabel1", Location = new Point(215, 255), AutoSize = true, Text = "-" };
+            this.LblDash3 = new UILabel { Name = "LblDash3", Location = new Point(215, 255), AutoSize = true, Text = "-" };
             this.IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(235, 252), Width = 60 };
             this.LblSecond3 = new UILabel { Name = "LblSecond3", Location = new Point(300, 255), AutoSize = true };
             this.BtnReset = new UISymbolButton { Name = "BtnReset", Location = new Point(20, 295), Width = 160 };
             this.TabOptions.Controls.AddRange(new Control[] {
                 LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone, LblInterval,
-                LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1,
-                LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset });
+                LblIntervalList, IntervalListMin, LblDash1, IntervalListMax, LblSecond1,
+                LblIntervalNextPage, IntervalNextPageMin, LblDash2, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblDash3, IntervalDetailMax, LblSecond3, BtnReset });
 
             // TabFilters: the prefix of each phone format stands in braces
             this.LblPhoneFormat = new UILabel { Name = "LblPhoneFormat", Location = new Point(10, 15), AutoSize = true, Text = "Phone format" };
