@@ -1,5 +1,4 @@
 using Mapster;
-using Obsalin;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -49,7 +48,6 @@ namespace Obsalin
         private UIComboBox PhoneFormat;
 
         public FrmCarsuqComSetting(AppSession session)
-            : base()
         {
             InitializeComponent();
             this.Session = session;
@@ -59,10 +57,10 @@ namespace Obsalin
             TabFilters.BackColor = BackColor;
             #endregion Dynamic BackColor
 
-            #region Register language trasnlation events
+            #region Register language translation events
             App.TranslateForms.Add(this);
             TranslateForm();
-            #endregion Register language trasnlation events
+            #endregion Register language translation events
         }
 
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
@@ -86,8 +84,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfgOrigin = new AppSettings();
-            SetCfg(cfgOrigin);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -95,7 +92,7 @@ namespace Obsalin
             Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
-        private void btnOK_Click(object sender, System.EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             int i = 0;
             try
@@ -126,7 +123,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"{i}. {ex.Message}", $"SubmitForm");
+                App.Debug($"{i}. {ex.Message}", "SubmitForm");
                 CfgBackup.Adapt(Session.Cfg);
                 DialogResult = DialogResult.None;
                 ShowErrorDialog(ex.Message);
