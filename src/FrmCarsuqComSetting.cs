@@ -155,24 +155,24 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            CT Y = BaseConfig<CT>.Current;
-            this.Text = Y.Options;
-            TabOptions.Text = Y.Options;
-            TabFilters.Text = Y.Filters;
-            LblLogin.Text = Y.Login;
-            LblUsername.Text = Y.Username;
-            LblPassword.Text = Y.Password;
-            LblOptions.Text = Y.Options;
-            IsSaveOnlyHasPhone.Text = Y.IsSaveOnlyHasPhone;
-            LblInterval.Text = Y.Interval;
-            LblIntervalList.Text = Y.GetList;
-            LblIntervalNextPage.Text = Y.NextPage;
-            LblIntervalDetail.Text = Y.GetDetail;
-            LblSecond1.Text = Y.Seconds;
-            LblSecond2.Text = Y.Seconds;
-            LblSecond3.Text = Y.Seconds;
-            LblFilterUrls.Text = Y.FilterBlockedUrls;
-            BtnReset.Text = Y.ResetDefault;
+            CT texts = BaseConfig<CT>.Current;
+            this.Text = texts.Options;
+            TabOptions.Text = texts.Options;
+            TabFilters.Text = texts.Filters;
+            LblLogin.Text = texts.Login;
+            LblUsername.Text = texts.Username;
+            LblPassword.Text = texts.Password;
+            LblOptions.Text = texts.Options;
+            IsSaveOnlyHasPhone.Text = texts.IsSaveOnlyHasPhone;
+            LblInterval.Text = texts.Interval;
+            LblIntervalList.Text = texts.GetList;
+            LblIntervalNextPage.Text = texts.NextPage;
+            LblIntervalDetail.Text = texts.GetDetail;
+            LblSecond1.Text = texts.Seconds;
+            LblSecond2.Text = texts.Seconds;
+            LblSecond3.Text = texts.Seconds;
+            LblFilterUrls.Text = texts.FilterBlockedUrls;
+            BtnReset.Text = texts.ResetDefault;
         }
 
         public void SetFilterPhoneInitial() 
